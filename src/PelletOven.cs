@@ -3,7 +3,7 @@ using System;
 
 namespace PelletOven
 {
-    class PelletOven
+    public class PelletOven
     {
         public int Time, Amount, Temperature;
         public int OvenNumber;
