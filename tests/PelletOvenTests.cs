@@ -53,7 +53,7 @@ namespace PelletOven.Tests
         public void PelletGivesItsLightLevelAndText(double pellet, double level, string text)
         {
             Assert.Equal(level, PelletOven.getLightLevel(pellet));
-            Assert.Equal(text, PelletOven.getLightLevelText(PelletOven.getLightLevel(pellet)));
+            Assert.Equal(text, PelletOven.getLightLevelText(level));
         }
 
         [Fact]
